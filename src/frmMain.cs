@@ -360,14 +360,14 @@ namespace CutTextFile
             tsm_default.Checked = false;
             EncItem.Checked = true;
 
-            if (EncItem.Text.Equals("系统默认"))
+            if (EncItem.Text.Equals("系统默认") || EncItem.Text.Equals("ANSI"))
             {
                 enc = Encoding.Default;
             }
             else
             {
-                // The menu item's Text is used as the encoding name, so renaming an item changes
-                // which encoding is looked up.
+                // The other items' Text is used as the encoding name, so renaming one of them
+                // changes which encoding is looked up.
                 enc = Encoding.GetEncoding(EncItem.Text);
             }
         }
@@ -382,7 +382,7 @@ namespace CutTextFile
             // on this option.
             if (!chkRemoveEmptyLine.Checked)
             {
-                MessageBox.Show("只有选择 \"格式选项\" 中的 \"去除空格\"，才能正常使用本功能！", "合并空章", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("只有选择 \"格式选项\" 中的 \"去除空行\"，才能正常使用本功能！", "合并空章", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
