@@ -59,6 +59,8 @@ namespace CutTextFile.Tests
 
         T Field<T>(string Name) => (T)typeof(frmMain).GetField(Name, Private).GetValue(Main);
 
+        void Set(string Name, object Value) => typeof(frmMain).GetField(Name, Private).SetValue(Main, Value);
+
         void Click(string Item, params Action<Form>[] Replies)
         {
             foreach (Action<Form> Answer in Replies)
@@ -77,7 +79,7 @@ namespace CutTextFile.Tests
         /// <summary>Reads the nodes of a novel with these lines, as 是 to 是否自动读取分割节点？ does.</summary>
         void Read(params string[] Lines)
         {
-            typeof(frmMain).GetField("FileName", Private).SetValue(Main, Novel(Lines));
+            Set("FileName", Novel(Lines));
             Answers.Enqueue(Reply(DialogResult.No));
             typeof(frmMain).GetMethod("SearchCutPoint", Private).Invoke(Main, null);
             Assert.Empty(Answers);
@@ -96,7 +98,7 @@ namespace CutTextFile.Tests
         {
             string Out = Path.Combine(Dir, "out");
             Directory.CreateDirectory(Out);
-            typeof(frmMain).GetField("LastPath", Private).SetValue(Main, Out);
+            Set("LastPath", Out);
             Click("tsbSave", Press("OK"), Reply(DialogResult.No));
             return Out;
         }
@@ -146,7 +148,7 @@ namespace CutTextFile.Tests
         {
             string[] Lines = { "书名", "第一回 甲", "第2话 乙", "第三章 丙" };
             Field<ToolStripTextBox>("txtKeyWords").Text = "回|话";
-            typeof(frmMain).GetField("FileName", Private).SetValue(Main, Novel(Lines));
+            Set("FileName", Novel(Lines));
 
             Click("tsmReload", Reply(DialogResult.No));
             Assert.Equal(new[] { "书名", "第一回 甲", "第2话 乙" }, Nodes);
@@ -155,7 +157,7 @@ namespace CutTextFile.Tests
         [Fact]
         public void CustomKeywords_EmptyPieceOrEmptyBoxFallsBackToDefault()
         {
-            typeof(frmMain).GetField("FileName", Private).SetValue(Main, Novel("书名", "第一回 甲", "第三章 丙"));
+            Set("FileName", Novel("书名", "第一回 甲", "第三章 丙"));
             ToolStripTextBox Box = Field<ToolStripTextBox>("txtKeyWords");
 
             foreach (string Keys in new[] { "回||话", "回|" })
@@ -288,7 +290,7 @@ namespace CutTextFile.Tests
         public void ReadNodes_UnreadableFileShowsItsErrorAndLeavesNoRows()
         {
             string Missing = Path.Combine(Dir, "missing.txt");
-            typeof(frmMain).GetField("FileName", Private).SetValue(Main, Missing);
+            Set("FileName", Missing);
 
             Click("tsmReload", Reply(DialogResult.OK));
             Assert.Contains("missing.txt", Shown.Single());
