@@ -121,7 +121,10 @@ namespace CutTextFile
                         // overwritten.
                         OutFile = new StreamWriter(FldDial.SelectedPath + "\\" + OutFileName, false, enc);
                         OutFile.WriteLine(TextAll[i]);
-                        NodeIndex++;
+                        // Line 0 opens a file even when its node is dropped; only the node's own
+                        // line moves on to the next node.
+                        if (i == Lines[NodeIndex])
+                            NodeIndex++;
                     }
                     else
                     {
@@ -391,7 +394,9 @@ namespace CutTextFile
                 if (Lines[i] == LastLine + 1)//删除上一节点
                 {
                     LastLine = Lines[i];
-                    Lines[i] -= TextAll.Length;
+                    // A node dropped by an earlier merge is not subtracted again.
+                    if (Lines[i] >= 0)
+                        Lines[i] -= TextAll.Length;
                     dgvAllNode.Rows[i].Cells[ColName_Opera].Value = "恢复此节点";
                     dgvAllNode.Rows[i].DefaultCellStyle.BackColor = Color.DarkCyan;
                 }

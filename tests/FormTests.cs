@@ -244,6 +244,12 @@ namespace CutTextFile.Tests
             Assert.Equal(new[] { "　　书名" }, File.ReadAllLines(Path.Combine(Out, "01.txt")));
             Assert.Equal(new[] { "　　第4章", "　　正文4", "　　第5章", "　　正文5" }, File.ReadAllLines(Path.Combine(Out, "05.txt")));
             Assert.Equal(new[] { "　　第11章", "　　正文11" }, File.ReadAllLines(Path.Combine(Out, "11.txt")));
+
+            // With the first node dropped, the next kept node still starts a file of its own.
+            CellClick(0, 2);
+            Save();
+            Assert.StartsWith("处理成功！共生成11个文件。", Shown.Last());
+            Assert.Equal(new[] { "　　第1章", "　　正文1" }, File.ReadAllLines(Path.Combine(Out, "02.txt")));
         }
 
         [Fact]
