@@ -60,7 +60,7 @@ namespace CutTextFile
         private void tsbSave_Click(object sender, EventArgs e)
         {
             FolderBrowserDialog FldDial = new FolderBrowserDialog();
-            int CacheCount = 0;//缓存的数量();
+            int FileCount = 0;//生成的文件数量
             FldDial.ShowNewFolderButton = true;
             FldDial.Description = "请选择分章后文件的存储路径：";
             if(LastPath.Length > 0)
@@ -101,7 +101,7 @@ namespace CutTextFile
 
                     if ((NodeIndex < LineCount) && (i == Lines[NodeIndex] || i == 0))
                     {
-                        CacheCount++;
+                        FileCount++;
 
                         if (OutFile != null)
                             OutFile.Close();
@@ -110,11 +110,11 @@ namespace CutTextFile
                         {
                             // The padding width is the digit count of the node total. With 120
                             // nodes, file 7 becomes "007.txt", so files sort by name in order.
-                            OutFileName = CacheCount.ToString().PadLeft(Lines.Length.ToString().Length, '0') + ".txt";
+                            OutFileName = FileCount.ToString().PadLeft(Lines.Length.ToString().Length, '0') + ".txt";
                         }
                         else
                         {
-                            OutFileName = CacheCount.ToString() + ".txt";
+                            OutFileName = FileCount.ToString() + ".txt";
                         }
                         
                         // With append set to false, an existing file of the same name is
@@ -132,14 +132,14 @@ namespace CutTextFile
                         // file.
                         if (OutFile == null)
                         {
-                            CacheCount++;
+                            FileCount++;
                             if (chkFixNo.Checked)
                             {
-                                OutFileName = CacheCount.ToString().PadLeft(Lines.Length.ToString().Length, '0') + ".txt";
+                                OutFileName = FileCount.ToString().PadLeft(Lines.Length.ToString().Length, '0') + ".txt";
                             }
                             else
                             {
-                                OutFileName = CacheCount.ToString() + ".txt";
+                                OutFileName = FileCount.ToString() + ".txt";
                             }
                             OutFile = new StreamWriter(FldDial.SelectedPath + "\\" + OutFileName, false, enc);
                         }
@@ -150,7 +150,7 @@ namespace CutTextFile
                 if (OutFile != null)
                     OutFile.Close();
                 
-                if (MessageBox.Show(this, "处理成功！共生成" + CacheCount.ToString() + "个文件。\r\n\r\n 是否打开输出的目录？", "分章结束",
+                if (MessageBox.Show(this, "处理成功！共生成" + FileCount.ToString() + "个文件。\r\n\r\n 是否打开输出的目录？", "分章结束",
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // The path is quoted so that folders with spaces still open.
